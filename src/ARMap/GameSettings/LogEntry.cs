@@ -40,8 +40,8 @@ namespace ARMap.GameSettings
             // Fields 5 and 6 must parse as booleans, such as True or False, or bool.Parse throws
             // FormatException.
             var isTimeOver = bool.Parse(data[5]);
-            var isCaptureed = bool.Parse(data[6]);
-            removedBy.text = isTimeOver ? "TimeOver" : (isCaptureed ? "Captured" : string.Empty);
+            var isCaptured = bool.Parse(data[6]);
+            removedBy.text = isTimeOver ? "TimeOver" : (isCaptured ? "Captured" : string.Empty);
 
             // Type codes other than C, CF and R leave the background colour unchanged; colors
             // needs four entries.
@@ -52,7 +52,7 @@ namespace ARMap.GameSettings
                 bg.color = colors[1];
 
             if (data[0] == "R")
-                bg.color = isCaptureed ? colors[2] : colors[3];
+                bg.color = isCaptured ? colors[2] : colors[3];
         }
 
         // Use this for initialization
