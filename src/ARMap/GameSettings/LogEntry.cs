@@ -19,11 +19,11 @@ namespace ARMap.GameSettings
         {
         }
 
-        public void Init(string title, string cat, string rat)
+        public void Init(string title, string createdAt, string removedAt)
         {
             cardTitle.text = title;
-            cardCreatedAt.text = cat;
-            cardRemovedAt.text = rat;
+            cardCreatedAt.text = createdAt;
+            cardRemovedAt.text = removedAt;
         }
 
         public void Init(string msg)
