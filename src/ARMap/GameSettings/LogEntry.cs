@@ -15,10 +15,6 @@ namespace ARMap.GameSettings
         [SerializeField] Text cardRemovedAt;
         [SerializeField] Image bg;
         
-        public LogEntry()
-        {
-        }
-
         public void Init(string title, string createdAt, string removedAt)
         {
             cardTitle.text = title;

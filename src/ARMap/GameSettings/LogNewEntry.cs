@@ -20,11 +20,6 @@ namespace ARMap.GameSettings
             set { entryId = value; entryIdText.text = entryId.ToString(); }
         }
         
-        public LogNewEntry()
-        {
-            
-        }
-
         public void DeleteClick()
         {
             // Does nothing when no handler is subscribed.
