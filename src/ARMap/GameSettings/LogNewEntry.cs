@@ -1,5 +1,4 @@
 using System;
-using ARMap.GameSettings;
 using UnityEngine;
 using UnityEngine.UI;
 
