@@ -13,10 +13,12 @@ namespace ARMap.GameSettings.Tests
             card.Init("C,7,x,y,Tree,False,True,10:00");
             Assert.Equal("C 7 Tree", Prefabs.Label(card, "cardTitle"));
             Assert.Equal("10:00", Prefabs.Label(card, "cardCreatedAt"));
+            Assert.Equal(0, Prefabs.Background(card));
+            Assert.Equal("Captured", Prefabs.Label(card, "removedBy"));
+            Assert.Equal("---", Prefabs.Label(card, "cardRemovedAt"));
         }
 
         [Theory]
-        [InlineData("C,1,x,y,T,False,True,t7", 0, "Captured", "---")]
         [InlineData("CF,1,x,y,T,False,False,t7", 1, "", "---")]
         [InlineData("R,1,x,y,T,False,True,t7,t8", 2, "Captured", "t8")]
         [InlineData("R,1,x,y,T,True,False,t7,t8", 3, "TimeOver", "t8")]
